@@ -16,8 +16,7 @@ public class ApriLibri : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            // The return value is ignored, so hit keeps the previous frame's result when nothing
-            // is struck; the collider check below relies on that.
+            // On a miss Raycast clears hit, so the check below opens nothing.
             Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hit, Mathf.Infinity);
 
             if (hit.collider != null && hit.collider.gameObject.tag == "Libri")
