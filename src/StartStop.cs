@@ -21,7 +21,7 @@ public class StartStop : MonoBehaviour
     {
         if(!suono.isPlaying)
         {
-            bottone.text = ("Play");
+            bottone.text = "Play";
         }
 
         // A zero-length or missing clip makes this division fail or give NaN.
@@ -34,7 +34,7 @@ public class StartStop : MonoBehaviour
         if (!suono.isPlaying)
         {
             suono.Play();
-            bottone.text = ("Stop");
+            bottone.text = "Stop";
         }
         else
         {
